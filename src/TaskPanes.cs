@@ -1,5 +1,6 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
+using Microsoft.Win32;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms.Integration;
@@ -8,17 +9,22 @@ namespace RegexSearch.Helpers
 {
     public static class TaskPanes
     {
+        private const string SettingsKey = @"Software\RegexSearch";
+
         private static int LoadSetting(string key, int defaultValue)
-            => defaultValue;
+            => int.TryParse(LoadSetting(key, null), out var value) ? value : defaultValue;
 
 
         private static string LoadSetting(string key, string defaultValue)
         {
-            return defaultValue;
+            using (var settings = Registry.CurrentUser.OpenSubKey(SettingsKey))
+                return settings?.GetValue(key)?.ToString() ?? defaultValue;
         }
 
         private static void SaveSetting(string key, object value)
         {
+            using (var settings = Registry.CurrentUser.CreateSubKey(SettingsKey))
+                settings.SetValue(key, value);
         }
 
         /// <summary>
@@ -54,7 +60,7 @@ namespace RegexSearch.Helpers
             taskPane.DockPositionRestrict = MsoCTPDockPositionRestrict.msoCTPDockPositionRestrictNoVertical;
             taskPane.DockPosition = (MsoCTPDockPosition) LoadSetting("DockPosition" + type, (int)MsoCTPDockPosition.msoCTPDockPositionRight);
 
-            taskPane.DockPositionStateChange += (sender, e) => SaveSetting("DockPosition" + type, taskPane.DockPosition.ToString());
+            taskPane.DockPositionStateChange += (sender, e) => SaveSetting("DockPosition" + type, (int)taskPane.DockPosition);
             taskPane.VisibleChanged += (sender, e) =>
             {
                 // Any failure while reading or saving the width is swallowed, so showing or hiding
