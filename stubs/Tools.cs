@@ -35,13 +35,7 @@ namespace Microsoft.Office.Tools
         public MsoCTPDockPosition DockPosition
         {
             get => dockPosition;
-            set
-            {
-                if (dockPosition == value)
-                    return;
-                dockPosition = value;
-                DockPositionStateChange?.Invoke(this, EventArgs.Empty);
-            }
+            set => Change(ref dockPosition, value, DockPositionStateChange);
         }
 
         public int Width { get; set; }
@@ -49,13 +43,15 @@ namespace Microsoft.Office.Tools
         public bool Visible
         {
             get => visible;
-            set
-            {
-                if (visible == value)
-                    return;
-                visible = value;
-                VisibleChanged?.Invoke(this, EventArgs.Empty);
-            }
+            set => Change(ref visible, value, VisibleChanged);
+        }
+
+        private void Change<T>(ref T field, T value, EventHandler changed)
+        {
+            if (Equals(field, value))
+                return;
+            field = value;
+            changed?.Invoke(this, EventArgs.Empty);
         }
     }
 
