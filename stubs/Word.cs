@@ -4,7 +4,7 @@ using System;
 
 namespace Microsoft.Office.Interop.Word
 {
-    public enum WdGoToItem { wdGoToPage, wdGoToBookmark }
+    public enum WdGoToItem { wdGoToPage }
 
     public enum WdWordDialog { wdDialogFormatColumns }
 
@@ -64,6 +64,8 @@ namespace Microsoft.Office.Interop.Word
 
         internal int Columns { get; }
 
+        public Range Content => new Range(this, 0, Text.Length);
+
         /// <summary>
         /// Goes to page Name: a collapsed range at its first character, or at the last page's when there are fewer
         /// </summary>
@@ -94,18 +96,8 @@ namespace Microsoft.Office.Interop.Word
 
         public int Start { get; }
 
-        public int End { get; }
+        public int End { get; set; }
 
         public string Text => document.Text.Substring(Start, End - Start);
-
-        /// <summary>
-        /// Goes to the \page bookmark: the whole page that holds Start, its page break included
-        /// </summary>
-        public Range GoTo(object What = null, object Which = null, object Count = null, object Name = null)
-        {
-            var pageBreak = document.Text.IndexOf('\f', Start);
-            return new Range(document, document.Text.Substring(0, Start).LastIndexOf('\f') + 1,
-                pageBreak < 0 ? document.Text.Length : pageBreak + 1);
-        }
     }
 }

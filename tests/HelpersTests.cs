@@ -32,6 +32,7 @@ public class HelpersTests
         Start(new Document("one\ftwo\fthree"));
 
         Assert.Equal("two\f", VstoHelper.GetPageRange(2).Text);
+        Assert.Equal("three", VstoHelper.GetPageRange(3).Text);
     }
 
     [Fact]
