@@ -74,7 +74,7 @@ namespace RegexSearch.Helpers
         public static void ReportProgress(string actionDescription, int Currentvalue, int maxValue, int timePerIteration)
         {
             // Example: 30 of 120 gives 25%.
-            var currentPercent = (int)((double)(100 * Currentvalue) / (double)maxValue);
+            var currentPercent = (int)((double)(100 * Currentvalue) / maxValue);
             // timePerIteration is taken as seconds: 90 remaining items at 2 each give 00:03:00.
             // The hh format shows only the hours component, so whole days are not displayed.
             var timeLeft = TimeSpan.FromSeconds((maxValue - Currentvalue) * timePerIteration);
