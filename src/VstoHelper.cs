@@ -38,12 +38,11 @@ namespace RegexSearch.Helpers
         /// <returns></returns>
         public static int GetColumnNumber()
         {
-            var dlg = Application.Dialogs[Microsoft.Office.Interop.Word.WdWordDialog.wdDialogFormatColumns];
             // Dialog-specific settings such as ColumnNo are not on the typed Dialog interface, so
             // they are read late-bound through dynamic.
-            dynamic o = dlg;
+            dynamic dialog = Application.Dialogs[Microsoft.Office.Interop.Word.WdWordDialog.wdDialogFormatColumns];
             // Any failure, including a missing or non-numeric ColumnNo, yields -1.
-            try { return int.Parse(o.ColumnNo); } catch { return -1; }
+            try { return int.Parse(dialog.ColumnNo); } catch { return -1; }
         }
 
 
