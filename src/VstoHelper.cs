@@ -53,10 +53,9 @@ namespace RegexSearch.Helpers
         /// <returns></returns>
         public static Microsoft.Office.Interop.Word.Range GetPageRange(int pageNumber)
         {
-            Microsoft.Office.Interop.Word.Range resPage;
             // Jumping to a page gives a range at its start; it ends where the next page starts, or at
             // the end of the document on the last page, where going to the next page stays put.
-            resPage = Application.ActiveDocument.GoTo(What: wdGoToPage, Name: pageNumber);
+            var resPage = Application.ActiveDocument.GoTo(What: wdGoToPage, Name: pageNumber);
             var nextPage = Application.ActiveDocument.GoTo(What: wdGoToPage, Name: pageNumber + 1);
             resPage.End = nextPage.Start > resPage.Start ? nextPage.Start : Application.ActiveDocument.Content.End;
             return resPage;
